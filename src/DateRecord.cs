@@ -38,8 +38,11 @@ namespace DaysUntilCore
                 return false;
             }
 
-            // EnableNotifications is not compared, so records differing only in that flag are
-            // equal.
+            if (EnableNotifications != other.EnableNotifications)
+            {
+                return false;
+            }
+
             if (NotificationTimeTicks != other.NotificationTimeTicks)
             {
                 return false;

@@ -31,9 +31,12 @@ namespace DaysUntilCore.Tests
         {
             var other = Create();
             other.Name = "Exam";
+            var toggled = Create();
+            toggled.EnableNotifications = true;
 
             Assert.False(Create().Equals(null));
             Assert.False(Create().Equals(other));
+            Assert.False(Create().Equals(toggled));
         }
     }
 }
