@@ -16,14 +16,12 @@ namespace DaysUntilCore
         {
             var result = new DateCalcResult();
 
-            var dayCountDouble = Convert.ToDouble(dayCount);
-
             var now = clock.Now().Date;
 
             // Times are dropped before adding, so both dates fall at midnight. For dayCount 3 on
             // the 10th, FutureDate is the 13th and PastDate the 7th.
-            result.FutureDate = now.AddDays(dayCountDouble);
-            result.PastDate = now.AddDays(dayCountDouble * -1);
+            result.FutureDate = now.AddDays(dayCount);
+            result.PastDate = now.AddDays(dayCount * -1);
 
             return result;
         }
